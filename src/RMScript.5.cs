@@ -3,7 +3,10 @@ using System.Collections.Generic;
 
 public partial class RMScript : RandomMap
 {
-    public Dictionary<String, TerrainData> terrainList = new Dictionary<String, TerrainData>();
+    public Dictionary<String, TerrainData> terrainList = new Dictionary<String, TerrainData>()
+    {
+        { "Greek Coast", new TerrainData() { StragglerTreeType = "TreeGreekPine" } }
+    };
     public Dictionary<TerrainPickerRegionType, AnimalCollective> animalList = new Dictionary<TerrainPickerRegionType, AnimalCollective>();
 
 
@@ -51,12 +54,23 @@ public partial class RMScript : RandomMap
     readonly float[] _gtNuggetRangedDps = { 0.15f, 0.15f, 0.27f, 0.55f, 0.7f };
     readonly string _gtPlayerTier = "GT_PlayerTier";
     readonly int _gtStartingPlayerLevel = 20;
+    // The player's tier, 1 to 5. UtilsGT_PreInit sets it from the player's level.
+    int _gtCurrentTier = 1;
 
     int m_CurrentCampIndex = 1001;
     int m_CurrentGroupIndex = 1001;
     int m_CurrentForceCompleteIndex = 1;
     int m_CurrentObjectIndex = 1;
     int m_CurrentAreaIndex = 1;
+    // Villages are named "Village N".
+    int m_CurrentVillageID = 1;
+
+    // Each stays false until its guarded call runs.
+    bool m_AttackManagementSet = false;
+    bool m_MaxTroopCountSet = false;
+
+    // The tree UtilsCV_PlaceVillage places for the Trees resource. GetTerrain sets it.
+    string stragglerTreeType;
 
     int m_MaxPopAllowed = 180;
 

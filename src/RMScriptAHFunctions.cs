@@ -708,7 +708,12 @@ public partial class RMScript : RandomMap
             strSpawnLoc,
             TargetLocList,
             nWaveLoopInterval,
-            bLoopArmyCheck);
+            bLoopArmyCheck,
+            false,
+            null,
+            null,
+            null,
+            -1);
         // Conditions are appended to the returned trigger. For each conditional entry, the check
         // player must own at least UnitCount of that unit type before this attack proceeds.
         SwitchToTrigger(triggerToReturn);
