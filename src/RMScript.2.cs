@@ -84,9 +84,9 @@ public partial class RMScript : RandomMap
         }
         if (MaintainCount > 0)
         {
-            // Spawning goes on while the count is at or below MaintainCount, so MaintainCount 5
-            // can reach 6 units. The AtLoc variant uses "<" and stops at 5.
-            TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<=", MaintainCount);
+            // Spawning goes on while the count is below MaintainCount, so MaintainCount 5 stops at
+            // 5 units, as in the AtLoc variant.
+            TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<", MaintainCount);
         }
         if (!string.IsNullOrEmpty(strReqQuestVar))
         {
@@ -205,8 +205,8 @@ public partial class RMScript : RandomMap
         }
         if (MaintainCount > 0)
         {
-            // With "<", MaintainCount 5 stops deploying once 5 units exist. The InArea variant
-            // allows one more.
+            // With "<", MaintainCount 5 stops deploying once 5 units exist, as in the InArea
+            // variant.
             TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<", MaintainCount);
         }
         if (!string.IsNullOrEmpty(strReqQuestVar))
@@ -698,8 +698,9 @@ public partial class RMScript : RandomMap
                 TriggerEffect_GrantResources(conquerer, "stone", data.GrantedStone);
             }
 
-            // When an AI player conquers, each human in conquerers gets a revealer at the village.
-            if (!RandomMap.IsPlayerHuman(conquerer))
+            // When an AI player conquers a village flagged to reveal, each human in conquerers gets
+            // a revealer at the village.
+            if (!RandomMap.IsPlayerHuman(conquerer) && data.RevealWhenCaptured)
             {
                 foreach (int otherPlayer in conquerers)
                 {

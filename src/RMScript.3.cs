@@ -138,7 +138,7 @@ public partial class RMScript : RandomMap {
 			wave = new List<UnitDataSet>();
 			wave.Add(new UnitDataSet("npc_nubian_chief", 3));
 			wave.Add(new UnitDataSet("Eg_Inf_NomadInf_C", 6));
-			wave.Add(new UnitDataSet("Eg_Arch_NomadArc_C", 3));
+			wave.Add(new UnitDataSet("Eg_Arc_NomadArc_C", 3));
 			wave.Add(new UnitDataSet("Eg_Cav_EliteElephant_C", 2));
 			waves.Add(wave);
 		}

@@ -676,9 +676,8 @@ public partial class RMScript : RandomMap
     public class GenericHuntingArea : HuntingArea
     {
         /// <summary>
-        /// Same region table as DeerHuntingArea but with no Indian Marsh or Indian Rocky entries,
-        /// so those two regions get the Greek Coast ground and pine here. A region added to one
-        /// class must be added to the other to keep the two in step.
+        /// Same region table as DeerHuntingArea. A region added to one class must be added to the
+        /// other to keep the two in step.
         /// </summary>
         public GenericHuntingArea(string regionName, string huntableName, int count) : base("Greek\\forestfloor11_df", huntableName)
         {
@@ -764,6 +763,16 @@ public partial class RMScript : RandomMap
             {
                 MainArea.SetTerrainType("Roman\\RomanCountryForestFloor01_df");
                 AddEdgeDecoration("TreeRomanSycamore", RandomMap.RandInt(1, 2));
+            }
+            else if (NoCaseCompare(regionName, "Indian Marsh"))
+            {
+                MainArea.SetTerrainType("Indian\\ForestFloor01_df");
+                AddEdgeDecoration("TreeIndianPalm", RandomMap.RandInt(1, 2));
+            }
+            else if (NoCaseCompare(regionName, "Indian Rocky"))
+            {
+                MainArea.SetTerrainType("Indian\\ForestFloor02_df");
+                AddEdgeDecoration("TreeIndianTeak", RandomMap.RandInt(1, 2));
             }
             else
             {

@@ -85,7 +85,7 @@ public partial class RMScript : RandomMap
     }
     public void TriggerEffect_PlayerDestroyAllUnits(int playerID)
     {
-        AddTriggerEffect("Player Destroy All Buildings");
+        AddTriggerEffect("Player Destroy All Units");
         SetTriggerEffectParamInt("Player", playerID);
     }
     public void TriggerEffect_PlayerDestroyAllBuildings(int playerID)
@@ -544,10 +544,10 @@ public partial class RMScript : RandomMap
         }
         TriggerCondition_PlayerPopulation(nPlayer, "<", m_MaxPopAllowed);
         TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
-        // With a transport army ID greater than 0, the drop waits until the transport is within 5
-        // of the drop point. With 0 or less, the drop happens as soon as the deploy trigger fires
-        // it.
-        if (nTransportArmyID > 0)
+        // With a transport army (IDs start at 0), the drop waits until the transport is within 5
+        // of the drop point. With -1 for no army, the drop happens as soon as the deploy trigger
+        // fires it.
+        if (nTransportArmyID > -1)
         {            
             TriggerCondition_ArmyDistanceToPoint(nPlayer, nTransportArmyID, strDropLoc, "<", 5);
         }
