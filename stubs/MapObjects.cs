@@ -17,44 +17,41 @@ public class Class
 public class Constraint
 {
     public string Name;
+    public float Distance;
+
+    protected Constraint(string strName, float distance)
+    {
+        Name = strName;
+        Distance = distance;
+    }
 }
 
 public class ClassDistanceConstraint : Constraint
 {
     public Class TargetClass;
-    public float Distance;
 
-    public ClassDistanceConstraint(string strName, Class cls, float distance)
+    public ClassDistanceConstraint(string strName, Class cls, float distance) : base(strName, distance)
     {
-        Name = strName;
         TargetClass = cls;
-        Distance = distance;
     }
 }
 
+// Keeps an object at least Distance from the area's edge.
 public class EdgeDistanceConstraint : Constraint
 {
     public Area TargetArea;
-    public float Distance;
 
-    public EdgeDistanceConstraint(string strName, Area area, float distance)
+    public EdgeDistanceConstraint(string strName, Area area, float distance) : base(strName, distance)
     {
-        Name = strName;
         TargetArea = area;
-        Distance = distance;
     }
 }
 
-public class EdgeMaxDistanceConstraint : Constraint
+// Keeps an object at most Distance from the area's edge.
+public class EdgeMaxDistanceConstraint : EdgeDistanceConstraint
 {
-    public Area TargetArea;
-    public float Distance;
-
-    public EdgeMaxDistanceConstraint(string strName, Area area, float distance)
+    public EdgeMaxDistanceConstraint(string strName, Area area, float distance) : base(strName, area, distance)
     {
-        Name = strName;
-        TargetArea = area;
-        Distance = distance;
     }
 }
 

@@ -51,6 +51,8 @@ public class QuestSetupTests
         Assert.Equal(6, deploys.Count);
         Assert.Equal(new[] { "SendWaveAttack0", "SendWaveAttack1", "SendWaveAttack2", "SendWaveAttack3", "P1_PALACEHEALTH_1", "P1_PALACEHEALTH_2" },
             deploys.Select(t => t.Conditions.Values("Quest Var Check", "QVName").Last()));
+        // A non-Greek AI gets the Egyptian roster; its last wave names only real units.
+        Assert.Equal(new[] { "npc_nubian_chief", "Eg_Inf_NomadInf_C", "Eg_Arc_NomadArc_C", "Eg_Cav_EliteElephant_C" }, deploys[5].Effects.Values("Army Deploy", "ProtoName"));
 
         TriggerRecord aiWonder = Recorded.Trigger("AI Built Wonder");
         TriggerItem wonderCount = aiWonder.Conditions.Named("Player Unit Count").Single();
