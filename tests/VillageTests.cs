@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
@@ -66,6 +67,34 @@ public class VillageTests
         Assert.Equal(new[] { "200", "200", "200", "0" }, Recorded.Trigger("Village 2 Player 1 Conquer").Effects.Values("Grant Resources", "Amount"));
         Assert.Equal(new[] { "1" }, Recorded.Trigger("Village 2 Player 1 Conquer").Conditions.Where(c => c.Name == "Quest Var Check" && c.Params["QVName"] == "Village 2 Player 1 Occupy").Select(c => c.Params["Value"]));
         Assert.Equal(new[] { "0" }, Recorded.Trigger("Village 2 Player 1 Conquer").Conditions.Where(c => c.Name == "Quest Var Check" && c.Params["QVName"] == "Village 2 Player 5 Occupy").Select(c => c.Params["Value"]));
+    }
+
+    [Fact]
+    public void EachVillageTypeNamesItsCivsFactoryAndUnits()
+    {
+        RMScript script = Recorded.NewScript("Player3Civ", "1");
+        Dictionary<RMScript.UtilsCV_VillageType, string> types = new Dictionary<RMScript.UtilsCV_VillageType, string>();
+        foreach (RMScript.UtilsCV_VillageType type in Enum.GetValues(typeof(RMScript.UtilsCV_VillageType)))
+        {
+            RMScript.UtilsCV_VillageDataSet data = script.UtilsCV_GetVillageDataSet(3, type, RMScript.UtilsCV_VillageSize.Small);
+            types[type] = data.FactoryName + " " + string.Join(" ", data.Units.Select(u => u.Key + "=" + u.Value)) + " stone=" + data.GrantedStone;
+        }
+        Assert.Equal(new Dictionary<RMScript.UtilsCV_VillageType, string>()
+        {
+            { RMScript.UtilsCV_VillageType.Balanced, "Eg_Bldg_Barracks Eg_Inf_Axeman=6 Eg_Arc_Slinger=4 stone=0" },
+            { RMScript.UtilsCV_VillageType.Infantry, "Eg_Bldg_Barracks Eg_Inf_Axeman=6 Eg_Arc_Slinger=4 stone=0" },
+            { RMScript.UtilsCV_VillageType.Ranged, "Eg_Bldg_Barracks Eg_Arc_Slinger=6 Eg_Inf_Spearman=4 stone=0" },
+            { RMScript.UtilsCV_VillageType.Cavalry, "Eg_Bldg_Stables Eg_Cav_CamelRider=4 Eg_Arc_Slinger=4 stone=0" },
+            { RMScript.UtilsCV_VillageType.Siege, "Eg_Bldg_SiegeWorkshop Eg_Inf_Axeman=6 Eg_Arc_Slinger=4 stone=0" },
+            { RMScript.UtilsCV_VillageType.Econ, " Eg_Civ_Villager=6 stone=200" },
+            { RMScript.UtilsCV_VillageType.Priest, "Eg_Bldg_Temple1 Eg_Inf_Axeman=6 Eg_Spc_PriestRa=4 stone=0" },
+        }, types);
+        // The size sets the counts and grants; Large shares the default with Huge.
+        RMScript.UtilsCV_VillageDataSet tiny = script.UtilsCV_GetVillageDataSet(3, RMScript.UtilsCV_VillageType.Ranged, RMScript.UtilsCV_VillageSize.Tiny);
+        RMScript.UtilsCV_VillageDataSet large = script.UtilsCV_GetVillageDataSet(3, RMScript.UtilsCV_VillageType.Ranged, RMScript.UtilsCV_VillageSize.Large);
+        Assert.Equal((0, 1, 9, 50, 4), (tiny.FactoryCount, tiny.HouseCount, tiny.VillageSize, tiny.GrantedFood, tiny.Units["Eg_Arc_Slinger"]));
+        Assert.Equal((2, 6, 19, 300, 10), (large.FactoryCount, large.HouseCount, large.VillageSize, large.GrantedFood, large.Units["Eg_Arc_Slinger"]));
+        Assert.Equal(24, script.UtilsCV_GetVillageSize(RMScript.UtilsCV_VillageSize.Huge));
     }
 
     [Fact]
