@@ -545,8 +545,7 @@ public partial class RMScript : RandomMap
         TriggerCondition_PlayerPopulation(nPlayer, "<", m_MaxPopAllowed);
         TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
         // With a transport army (IDs start at 0), the drop waits until the transport is within 5
-        // of the drop point. With -1 for no army, the drop happens as soon as the deploy trigger
-        // fires it.
+        // of the drop point. With -1 for no army, the drop happens as soon as it is fired.
         if (nTransportArmyID > -1)
         {            
             TriggerCondition_ArmyDistanceToPoint(nPlayer, nTransportArmyID, strDropLoc, "<", 5);
