@@ -61,7 +61,7 @@ public class WaveAttackTests
         // Groups are staggered by the interval; a plain wave gets no delay or loop trigger.
         Assert.Equal(new[] { "10" }, Recorded.Trigger("UtilsAH_A1001_DEPLOY").Conditions.Values("Timer", "Seconds"));
         Assert.Equal(new[] { "15" }, Recorded.Trigger("UtilsAH_A1002_DEPLOY").Conditions.Values("Timer", "Seconds"));
-        Assert.DoesNotContain(RandomMap.Record.Triggers, t => t.Name.EndsWith("_DELAY") || t.Name.EndsWith("0_LOOP") || t.Name.EndsWith("1_LOOP"));
+        Assert.DoesNotContain(RandomMap.Record.Triggers, t => t.Name.EndsWith("_DELAY") || (t.Name.EndsWith("_LOOP") && !t.Name.EndsWith("_MOVE_LOOP")));
         Assert.Empty(Recorded.Trigger("UtilsAH_A1003_DEPLOY").Conditions.Named("Timer"));
         Assert.Equal(new[] { "5" }, Recorded.Trigger("UtilsAH_A1004_DEPLOY").Conditions.Values("Timer", "Seconds"));
         Assert.Equal(new[] { Recorded.Trigger("UtilsAH_A1003_DEPLOY").ID, Recorded.Trigger("UtilsAH_A1004_DEPLOY").ID }, groups);
