@@ -600,7 +600,7 @@ public static List<Dictionary<string, int>> m_NODE_CAPTURE_UNITS = new List<Dict
 	},
 	new Dictionary<string, int>()
 	{
-	{"Ce_Inf_Longswordsman", 	15},
+	{"Ce_Inf_LongSwordsman", 	15},
 	{"Ce_Arc_Slinger",			 10},
 	{"Ce_Cav_Horseman",			 20},
 	{"NPC_MercenaryHealer", 	50},

@@ -105,6 +105,10 @@ public class LibraryTests
         data.SetAllResources(150);
         Assert.Equal((150, 150, 150, 150), (data.GrantedFood, data.GrantedWood, data.GrantedGold, data.GrantedStone));
 
+        // Each civ's capture keys join its prefix and a bare name from its military unit list.
+        for (int civ = 0; civ < 8; civ++)
+            Assert.All(RMScript.m_NODE_CAPTURE_UNITS[civ].Keys.Where(k => !k.StartsWith("NPC_")), k => Assert.Contains(RMScript.m_MILITARY_UNITS[civ], u => RMScript.m_CivPrefixArray[civ] + u.UnitType == k));
+
         Recorded.NewScript();
         List<RMScript.AnimalCollective.AnimalData> animals = new List<RMScript.AnimalCollective.AnimalData>()
         {
