@@ -149,7 +149,7 @@ public partial class RMScript : RandomMap {
 
     public void UtilsCV_CreateLoopingVillageTriggersFromArmyNames(string villageName, List<int> conquerers, int unitPlayerID, int villagePlayerID, int unitArmy, int villageUnitID, float xLoc, float zLoc, UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams, AdditionalTriggerEffectsHandler triggerFunc, bool ignoreBuildingsForOccupation, string specificCaptureUnit)
     {
-        string revealLoc = GetTriggerLocationString(XFractionToMeters(xLoc), XFractionToMeters(zLoc));
+        string revealLoc = GetTriggerLocationString(XFractionToMeters(xLoc), ZFractionToMeters(zLoc));
 
 
         // if there is only one conquerer, we do not need to check *if they own the area*
