@@ -30,7 +30,7 @@ public partial class RMScript : RandomMap
         // caller's army.
         if (deployArmy == -1)
         {
-            deployArmy = RandomMap.CreateArmy(playerID, prefix + m_CurrentCampIndex + "_ARMY_DEPLOY");
+            deployArmy = CreateArmy(playerID, prefix + m_CurrentCampIndex + "_ARMY_DEPLOY");
         }
 
         ObjectDef factory = new ObjectDef(prefix + m_CurrentCampIndex + "_FACTORY");
@@ -48,12 +48,12 @@ public partial class RMScript : RandomMap
         }
         factory.PlaceInArea(playerID, spawnArea, 1);
 
-        RandomMap.GetUnitPosition(factory.GetUnitPlacedOfPlayer(playerID), out factoryX, out factoryZ);
-        factoryLocation = RandomMap.GetTriggerLocationString(factoryX, factoryZ);
-        spawnArmy = RandomMap.CreateArmy(playerID, prefix + m_CurrentCampIndex + "_ARMY_SPAWN");
+        GetUnitPosition(factory.GetUnitPlacedOfPlayer(playerID), out factoryX, out factoryZ);
+        factoryLocation = GetTriggerLocationString(factoryX, factoryZ);
+        spawnArmy = CreateArmy(playerID, prefix + m_CurrentCampIndex + "_ARMY_SPAWN");
         // The spawn army holds only the factory. The distance check below stops spawning once that
         // army is no longer within 10 of the factory's placed location.
-        RandomMap.AddUnitsToArmy(playerID, spawnArmy, factory.mID);
+        AddUnitsToArmy(playerID, spawnArmy, factory.mID);
 
         if (!string.IsNullOrEmpty(strCampGrouping))
         {
@@ -108,7 +108,7 @@ public partial class RMScript : RandomMap
             // This still applies to the spawn trigger, because it is current until the next
             // CreateTrigger. It holds spawning back until the start trigger fires it after
             // nStartDelay. Placed after that call, it would disable the start trigger instead.
-            RandomMap.SetTriggerActive(false);
+            SetTriggerActive(false);
             CreateTrigger(prefix + m_CurrentCampIndex + "_TRIGGER_START", true, false);
             TriggerCondition_Timer(nStartDelay);
             TriggerEffect_FireEvent(spawnTrigger);
@@ -139,7 +139,7 @@ public partial class RMScript : RandomMap
 
         if (deployArmy == -1)
         {
-            deployArmy = RandomMap.CreateArmy(playerID, prefix + m_CurrentCampIndex + "_ARMY_DEPLOY");
+            deployArmy = CreateArmy(playerID, prefix + m_CurrentCampIndex + "_ARMY_DEPLOY");
         }
 
         // With no factory unit, spawnArmy stays -1. The distance condition is then skipped, and
@@ -160,16 +160,16 @@ public partial class RMScript : RandomMap
             }
             factory.PlaceAtLoc(playerID, locX, locZ, 1);
 
-            RandomMap.GetUnitPosition(factory.GetUnitPlacedOfPlayer(playerID), out factoryX, out factoryZ);
-            factoryLocation = RandomMap.GetTriggerLocationString(factoryX, factoryZ);
-            spawnArmy = RandomMap.CreateArmy(playerID, prefix + m_CurrentCampIndex + "_ARMY_SPAWN");
-            RandomMap.AddUnitsToArmy(playerID, spawnArmy, factory.mID);
+            GetUnitPosition(factory.GetUnitPlacedOfPlayer(playerID), out factoryX, out factoryZ);
+            factoryLocation = GetTriggerLocationString(factoryX, factoryZ);
+            spawnArmy = CreateArmy(playerID, prefix + m_CurrentCampIndex + "_ARMY_SPAWN");
+            AddUnitsToArmy(playerID, spawnArmy, factory.mID);
         }
         else
         {
-            factoryX = RandomMap.XFractionToMeters(locX);
-            factoryZ = RandomMap.ZFractionToMeters(locZ);
-            factoryLocation = RandomMap.GetTriggerLocationString(factoryX, factoryZ);
+            factoryX = XFractionToMeters(locX);
+            factoryZ = ZFractionToMeters(locZ);
+            factoryLocation = GetTriggerLocationString(factoryX, factoryZ);
         }
 
         if (!string.IsNullOrEmpty(strCampGrouping))
@@ -196,7 +196,7 @@ public partial class RMScript : RandomMap
         // that it applies to that trigger.
         if (nSpawnInterval <= 5f)
         {
-            RandomMap.SetTriggerPriority(4);
+            SetTriggerPriority(4);
         }
         TriggerCondition_Timer(nSpawnInterval);
         if (spawnArmy > -1)
@@ -225,7 +225,7 @@ public partial class RMScript : RandomMap
         {
             // This must run before the next CreateTrigger so that it turns off the spawn trigger
             // rather than the start trigger.
-            RandomMap.SetTriggerActive(false);
+            SetTriggerActive(false);
             CreateTrigger(prefix + m_CurrentCampIndex + "_TRIGGER_START", true, false);
             TriggerCondition_Timer(nStartDelay);
             TriggerEffect_FireEvent(spawnTrigger);
@@ -238,31 +238,31 @@ public partial class RMScript : RandomMap
     /// <summary>
     /// The sizes are meters. Small and any unlisted size fall back to 15.
     /// </summary>
-    public int UtilsCV_GetVillageSize(RMScript.UtilsCV_VillageSize size)
+    public int UtilsCV_GetVillageSize(UtilsCV_VillageSize size)
     {
         switch (size)
         {
-            case RMScript.UtilsCV_VillageSize.Tiny:
+            case UtilsCV_VillageSize.Tiny:
                 return 9;
-            case RMScript.UtilsCV_VillageSize.Large:
+            case UtilsCV_VillageSize.Large:
                 return 19;
-            case RMScript.UtilsCV_VillageSize.Huge:
+            case UtilsCV_VillageSize.Huge:
                 return 24;
             default:
                 return 15;
         }
     }
 
-    public RMScript.UtilsCV_VillageDataSet UtilsCV_GetVillageDataSet(int playerID, RMScript.UtilsCV_VillageType type, RMScript.UtilsCV_VillageSize size)
+    public UtilsCV_VillageDataSet UtilsCV_GetVillageDataSet(int playerID, UtilsCV_VillageType type, UtilsCV_VillageSize size)
     {
-        RMScript.UtilsCV_VillageDataSet data = new RMScript.UtilsCV_VillageDataSet();
+        UtilsCV_VillageDataSet data = new UtilsCV_VillageDataSet();
         int mainUnitCount;
         int supportUnitCount;
 
         // Large, Huge and any other size share the default counts.
         switch (size)
         {
-            case RMScript.UtilsCV_VillageSize.Tiny:
+            case UtilsCV_VillageSize.Tiny:
                 data.FactoryCount = 0;
                 mainUnitCount = 4;
                 supportUnitCount = 2;
@@ -272,7 +272,7 @@ public partial class RMScript : RandomMap
                 data.GrantedGold = 50;
                 data.GrantedStone = 0;
                 break;
-            case RMScript.UtilsCV_VillageSize.Small:
+            case UtilsCV_VillageSize.Small:
                 data.FactoryCount = 1;
                 mainUnitCount = 6;
                 supportUnitCount = 4;
@@ -298,14 +298,14 @@ public partial class RMScript : RandomMap
 
         switch (type)
         {
-            case RMScript.UtilsCV_VillageType.Ranged:
+            case UtilsCV_VillageType.Ranged:
                 data.FactoryName = UtilsCH_GetCivFactory_ARC01(playerID);
                 // Units is keyed by unit name. If main and support resolve to the same name, the
                 // second assignment overwrites the first count.
                 data.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = mainUnitCount;
                 data.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 1, 1)] = supportUnitCount;
                 break;
-            case RMScript.UtilsCV_VillageType.Cavalry:
+            case UtilsCV_VillageType.Cavalry:
                 // Cavalry villages get two fewer main units: 4→2, 6→4, 10→8.
                 mainUnitCount -= 2;
                 data.FactoryName = UtilsCH_GetCivFactory_CAV01(playerID);
@@ -319,19 +319,19 @@ public partial class RMScript : RandomMap
                 }
                 data.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = supportUnitCount;
                 break;
-            case RMScript.UtilsCV_VillageType.Econ:
+            case UtilsCV_VillageType.Econ:
                 data.FactoryName = null;
                 data.Units[UtilsCH_GetVillager(playerID)] = mainUnitCount;
                 // Econ villages have no factory and only villagers, and they add 200 stone on top
                 // of the size's 0.
                 data.GrantedStone += 200;
                 break;
-            case RMScript.UtilsCV_VillageType.Siege:
+            case UtilsCV_VillageType.Siege:
                 data.FactoryName = UtilsCH_GetCivFactory_SIE01(playerID);
                 data.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 3, 3)] = mainUnitCount;
                 data.Units[UtilsCH_GetCivUnitBuiltBy_ARC01(playerID, 2, 2)] = supportUnitCount;
                 break;
-            case RMScript.UtilsCV_VillageType.Priest:
+            case UtilsCV_VillageType.Priest:
                 data.FactoryName = UtilsCH_GetCivFactory_SPC01(playerID);
                 data.Units[UtilsCH_GetCivUnitBuiltBy_INF01(playerID, 3, 3)] = mainUnitCount;
                 data.Units[UtilsCH_GetCivUnitBuiltBy_SPC01(playerID, 3, 3)] = supportUnitCount;
@@ -345,32 +345,32 @@ public partial class RMScript : RandomMap
 
         // The integer is cast straight to the resource enum, so its values must line up with what
         // RandInt can return.
-        int resourceType = RandomMap.RandInt(0, 3);
-        data.Resources.Add((RMScript.UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes)resourceType);
+        int resourceType = RandInt(0, 3);
+        data.Resources.Add((UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes)resourceType);
         return data;
     }
 
-    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, RMScript.UtilsCV_VillageType type, RMScript.UtilsCV_VillageSize size)
+    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, UtilsCV_VillageType type, UtilsCV_VillageSize size)
     {
         UtilsCV_PlaceVillage(conquerers, unitPlayerID, villagePlayerID, xLoc, zLoc, UtilsCV_GetVillageDataSet(unitPlayerID, type, size), false, null, null, false);
     }
 
-    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, RMScript.UtilsCV_VillageDataSet data)
+    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, UtilsCV_VillageDataSet data)
     {
         UtilsCV_PlaceVillage(conquerers, unitPlayerID, villagePlayerID, xLoc, zLoc, data, false, null, null, false);
     }
 
-    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, RMScript.UtilsCV_VillageType type, RMScript.UtilsCV_VillageSize size, bool coop, List<List<int>> teams)
+    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, UtilsCV_VillageType type, UtilsCV_VillageSize size, bool coop, List<List<int>> teams)
     {
         UtilsCV_PlaceVillage(conquerers, unitPlayerID, villagePlayerID, xLoc, zLoc, UtilsCV_GetVillageDataSet(unitPlayerID, type, size), coop, teams, null, false);
     }
 
-    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, RMScript.UtilsCV_VillageType type, RMScript.UtilsCV_VillageSize size, bool coop, List<List<int>> teams, RMScript.AdditionalTriggerEffectsHandler triggerFunc)
+    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, UtilsCV_VillageType type, UtilsCV_VillageSize size, bool coop, List<List<int>> teams, AdditionalTriggerEffectsHandler triggerFunc)
     {
         UtilsCV_PlaceVillage(conquerers, unitPlayerID, villagePlayerID, xLoc, zLoc, UtilsCV_GetVillageDataSet(unitPlayerID, type, size), coop, teams, triggerFunc, false);
     }
 
-    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, RMScript.UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams)
+    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams)
     {
         UtilsCV_PlaceVillage(conquerers, unitPlayerID, villagePlayerID, xLoc, zLoc, data, coop, teams, null, false);
     }
@@ -380,12 +380,12 @@ public partial class RMScript : RandomMap
     /// constraints only see classes already placed. Then it adds the garrison, the defend plan and
     /// the conquest triggers.
     /// </summary>
-    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, RMScript.UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams, RMScript.AdditionalTriggerEffectsHandler triggerFunc, bool buildArea)
+    public void UtilsCV_PlaceVillage(List<int> conquerers, int unitPlayerID, int villagePlayerID, float xLoc, float zLoc, UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams, AdditionalTriggerEffectsHandler triggerFunc, bool buildArea)
     {
         string houseUnit = UtilsCH_GetHouse(unitPlayerID);
         string towerUnit = UtilsCH_GetWatchtower(unitPlayerID);
         // VillageSize is in meters, while xLoc, zLoc and the offsets below are map fractions.
-        float sizeFraction = RandomMap.XMetersToFraction((float)data.VillageSize);
+        float sizeFraction = XMetersToFraction((float)data.VillageSize);
         // Class, army and trigger names derive from this id. It advances only at the end, so they
         // stay unique per village.
         string villageName = "Village " + m_CurrentVillageID;
@@ -397,8 +397,8 @@ public partial class RMScript : RandomMap
         Constraint avoidFactories = new ClassDistanceConstraint(villageName + " avoid factories", factoryClass, 10f);
         Constraint avoidHouses = new ClassDistanceConstraint(villageName + " avoid houses", houseClass, 4f);
 
-        int villageArmy = RandomMap.CreateArmy(villagePlayerID, villageName + " village army");
-        int unitArmy = RandomMap.CreateArmy(unitPlayerID, villageName + " unit army");
+        int villageArmy = CreateArmy(villagePlayerID, villageName + " village army");
+        int unitArmy = CreateArmy(unitPlayerID, villageName + " unit army");
 
         if (data.PlaceWatchtowers)
         {
@@ -413,7 +413,7 @@ public partial class RMScript : RandomMap
             towers.PlaceAtLoc(villagePlayerID, xLoc + sizeFraction, zLoc - sizeFraction, 1);
             towers.PlaceAtLoc(villagePlayerID, xLoc - sizeFraction, zLoc + sizeFraction, 1);
             towers.PlaceAtLoc(villagePlayerID, xLoc - sizeFraction, zLoc - sizeFraction, 1);
-            RandomMap.AddUnitsToArmy(villagePlayerID, villageArmy, towers.mID);
+            AddUnitsToArmy(villagePlayerID, villageArmy, towers.mID);
         }
 
         if (!string.IsNullOrEmpty(data.FactoryName))
@@ -426,7 +426,7 @@ public partial class RMScript : RandomMap
             factories.AddConstraint(avoidTowers);
             factories.AddToClass(factoryClass);
             factories.PlaceAtLoc(villagePlayerID, xLoc, zLoc, data.FactoryCount);
-            RandomMap.AddUnitsToArmy(villagePlayerID, villageArmy, factories.mID);
+            AddUnitsToArmy(villagePlayerID, villageArmy, factories.mID);
         }
 
         if (data.HouseCount > 0)
@@ -439,10 +439,10 @@ public partial class RMScript : RandomMap
             houses.AddConstraint(avoidTowers);
             houses.AddToClass(houseClass);
             houses.PlaceAtLoc(villagePlayerID, xLoc, zLoc, data.HouseCount);
-            RandomMap.AddUnitsToArmy(villagePlayerID, villageArmy, houses.mID);
+            AddUnitsToArmy(villagePlayerID, villageArmy, houses.mID);
         }
 
-        foreach (RMScript.UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes resource in data.Resources)
+        foreach (UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes resource in data.Resources)
         {
             ObjectDef storehouse = new ObjectDef(villageName + " Storehouse");
             storehouse.AddItem(UtilsCH_GetPlayerCivUnitBySuffix(villagePlayerID, "Bldg_Storehouse"), 1, 0f);
@@ -454,7 +454,7 @@ public partial class RMScript : RandomMap
             storehouse.AddConstraint(avoidTowers);
             storehouse.AddConstraint(avoidHouses);
             storehouse.PlaceAtLoc(villagePlayerID, xLoc, zLoc, 1);
-            RandomMap.AddUnitsToArmy(villagePlayerID, villageArmy, storehouse.mID);
+            AddUnitsToArmy(villagePlayerID, villageArmy, storehouse.mID);
 
             // Resources are only added when the storehouse was actually placed.
             if (storehouse.GetUnitPlaced(0) != -1)
@@ -462,23 +462,23 @@ public partial class RMScript : RandomMap
                 ObjectDef resources = new ObjectDef(villageName + " Resources");
                 switch (resource)
                 {
-                    case RMScript.UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.Berries:
+                    case UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.Berries:
                         resources.AddItem("BerryBush", 3, 2f);
                         break;
-                    case RMScript.UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.GoldMine:
+                    case UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.GoldMine:
                         resources.AddItem("MineGold", 1, 0f);
                         break;
-                    case RMScript.UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.StoneMine:
+                    case UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.StoneMine:
                         resources.AddItem("MineStone", 1, 0f);
                         break;
-                    case RMScript.UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.Trees:
+                    case UtilsCV_VillageDataSet.UtilsCV_VillageDataSetResourceTypes.Trees:
                         resources.AddItem(stragglerTreeType, 3, 3f);
                         break;
                 }
 
                 float storehouseX = -1f;
                 float storehouseZ = -1f;
-                RandomMap.GetUnitPosition(storehouse.GetUnitPlaced(0), out storehouseX, out storehouseZ);
+                GetUnitPosition(storehouse.GetUnitPlaced(0), out storehouseX, out storehouseZ);
                 resources.SetMinDistance(6f);
                 resources.SetMaxDistance(7f);
                 resources.AddConstraint(avoidFactories);
@@ -486,7 +486,7 @@ public partial class RMScript : RandomMap
                 resources.AddConstraint(avoidHouses);
                 // Resources belong to player 0 and sit 6–7 m from the storehouse. Its position
                 // comes back in meters and is converted back to fractions here.
-                resources.PlaceAtLoc(0, RandomMap.XMetersToFraction(storehouseX), RandomMap.ZMetersToFraction(storehouseZ), 1);
+                resources.PlaceAtLoc(0, XMetersToFraction(storehouseX), ZMetersToFraction(storehouseZ), 1);
             }
         }
 
@@ -500,10 +500,10 @@ public partial class RMScript : RandomMap
         units.SetMaxDistance(0f);
         units.SetMinDistance(0f);
         units.PlaceAtLoc(unitPlayerID, xLoc, zLoc, 1);
-        RandomMap.AddUnitsToArmy(unitPlayerID, unitArmy, units.mID);
+        AddUnitsToArmy(unitPlayerID, unitArmy, units.mID);
 
-        string villageLocation = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(xLoc), RandomMap.ZFractionToMeters(zLoc));
-        RandomMap.SwitchToTrigger(RandomMap.CreateTrigger(villageName + " Army Defend"));
+        string villageLocation = GetTriggerLocationString(XFractionToMeters(xLoc), ZFractionToMeters(zLoc));
+        SwitchToTrigger(CreateTrigger(villageName + " Army Defend"));
         // The defend radius is 1.5 × size, which is 22.5 for size 15.
         TriggerEffect_AICreateDefendPlan(unitPlayerID, unitArmy, villageName + " Defend", villageLocation, data.VillageSize * 1.5f, 5, data.VillageSize);
 
@@ -528,22 +528,22 @@ public partial class RMScript : RandomMap
     /// Places caller-positioned buildings and units and returns both army ids. No conquest triggers
     /// are created here.
     /// </summary>
-    public void UtilsCV_CreateCustomVillage(RMScript.UtilsCV_VillageSize size, RMScript.Vector<float> center, int unitPlayerID, List<RMScript.UtilsCV_ObjectLocationPair> unitsToKill, int villagePlayerID, List<RMScript.UtilsCV_ObjectLocationPair> buildingsToConvert, out int unitArmyID, out int villageArmyID, bool buildAreas)
+    public void UtilsCV_CreateCustomVillage(UtilsCV_VillageSize size, Vector<float> center, int unitPlayerID, List<UtilsCV_ObjectLocationPair> unitsToKill, int villagePlayerID, List<UtilsCV_ObjectLocationPair> buildingsToConvert, out int unitArmyID, out int villageArmyID, bool buildAreas)
     {
         string villageName = "Village " + m_CurrentVillageID;
-        villageArmyID = RandomMap.CreateArmy(villagePlayerID, villageName + " village army");
-        unitArmyID = RandomMap.CreateArmy(unitPlayerID, villageName + " unit army");
+        villageArmyID = CreateArmy(villagePlayerID, villageName + " village army");
+        unitArmyID = CreateArmy(unitPlayerID, villageName + " unit army");
         int villageSize = UtilsCV_GetVillageSize(size);
 
         // Both lists must be non-null. Offsets are meters from center, which is also in meters.
         for (int buildingIndex = 0; buildingIndex < buildingsToConvert.Count; buildingIndex++)
         {
-            RMScript.UtilsCV_ObjectLocationPair building = buildingsToConvert[buildingIndex];
+            UtilsCV_ObjectLocationPair building = buildingsToConvert[buildingIndex];
             // An object beyond ±villageSize on either axis is skipped with a message rather than
             // clamped.
             if (Math.Abs(building.LocationOffset.X) > villageSize || Math.Abs(building.LocationOffset.Z) > villageSize)
             {
-                RandomMap.Info("Building " + buildingIndex + " has an offset larger than the specified size and will not be placed.");
+                Info("Building " + buildingIndex + " has an offset larger than the specified size and will not be placed.");
             }
             else
             {
@@ -551,17 +551,17 @@ public partial class RMScript : RandomMap
                 buildingDef.AddItem(building.ObjectName, building.ObjectCount, building.ClusterDistance);
                 buildingDef.SetMaxDistance(0f);
                 buildingDef.SetMinDistance(0f);
-                buildingDef.PlaceAtLoc(villagePlayerID, RandomMap.XMetersToFraction(center.X + building.LocationOffset.X), RandomMap.ZMetersToFraction(center.Z + building.LocationOffset.Z), 1);
-                RandomMap.AddUnitsToArmy(villagePlayerID, villageArmyID, buildingDef.mID);
+                buildingDef.PlaceAtLoc(villagePlayerID, XMetersToFraction(center.X + building.LocationOffset.X), ZMetersToFraction(center.Z + building.LocationOffset.Z), 1);
+                AddUnitsToArmy(villagePlayerID, villageArmyID, buildingDef.mID);
             }
         }
 
         for (int unitIndex = 0; unitIndex < unitsToKill.Count; unitIndex++)
         {
-            RMScript.UtilsCV_ObjectLocationPair unit = unitsToKill[unitIndex];
+            UtilsCV_ObjectLocationPair unit = unitsToKill[unitIndex];
             if (Math.Abs(unit.LocationOffset.X) > villageSize || Math.Abs(unit.LocationOffset.Z) > villageSize)
             {
-                RandomMap.Info("Unit " + unitIndex + " has an offset larger than the specified size and will not be placed.");
+                Info("Unit " + unitIndex + " has an offset larger than the specified size and will not be placed.");
             }
             else
             {
@@ -569,13 +569,13 @@ public partial class RMScript : RandomMap
                 unitDef.AddItem(unit.ObjectName, unit.ObjectCount, unit.ClusterDistance);
                 unitDef.SetMaxDistance(0f);
                 unitDef.SetMinDistance(0f);
-                unitDef.PlaceAtLoc(unitPlayerID, RandomMap.XMetersToFraction(center.X + unit.LocationOffset.X), RandomMap.ZMetersToFraction(center.Z + unit.LocationOffset.Z), 1);
-                RandomMap.AddUnitsToArmy(unitPlayerID, unitArmyID, unitDef.mID);
+                unitDef.PlaceAtLoc(unitPlayerID, XMetersToFraction(center.X + unit.LocationOffset.X), ZMetersToFraction(center.Z + unit.LocationOffset.Z), 1);
+                AddUnitsToArmy(unitPlayerID, unitArmyID, unitDef.mID);
             }
         }
 
-        string villageLocation = RandomMap.GetTriggerLocationString(center.X, center.Z);
-        RandomMap.SwitchToTrigger(RandomMap.CreateTrigger(villageName + " Army Defend"));
+        string villageLocation = GetTriggerLocationString(center.X, center.Z);
+        SwitchToTrigger(CreateTrigger(villageName + " Army Defend"));
         // Unlike PlaceVillage, the radius here is the plain size, and the garrison is set Passive.
         TriggerEffect_AICreateDefendPlan(unitPlayerID, unitArmyID, villageName + " Defend", villageLocation, villageSize, 5, villageSize);
         TriggerEffect_ArmySetStance(unitPlayerID, unitArmyID, "Passive");
@@ -583,9 +583,9 @@ public partial class RMScript : RandomMap
         if (buildAreas)
         {
             Area villageArea = new Area(villageName + " area");
-            villageArea.SetLocation(RandomMap.XMetersToFraction(center.X), RandomMap.ZMetersToFraction(center.Z));
+            villageArea.SetLocation(XMetersToFraction(center.X), ZMetersToFraction(center.Z));
             // The area half-size is half the village size, converted to fractions.
-            villageArea.SetSize(RandomMap.XMetersToFraction(villageSize / 2f), RandomMap.ZMetersToFraction(villageSize / 2f));
+            villageArea.SetSize(XMetersToFraction(villageSize / 2f), ZMetersToFraction(villageSize / 2f));
             villageArea.SetCoherence(1f);
             villageArea.SetWarnFailure(false);
             villageArea.AddToClass(mClassVillages);
@@ -595,9 +595,9 @@ public partial class RMScript : RandomMap
         m_CurrentVillageID++;
     }
 
-    public void UtilsCV_CreateVillageTriggersFromArmyNames(string villageName, List<int> conquerers, int unitPlayerID, int villagePlayerID, int unitArmy, int villageArmy, float xLoc, float zLoc, RMScript.UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams, RMScript.AdditionalTriggerEffectsHandler triggerFunc)
+    public void UtilsCV_CreateVillageTriggersFromArmyNames(string villageName, List<int> conquerers, int unitPlayerID, int villagePlayerID, int unitArmy, int villageArmy, float xLoc, float zLoc, UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams, AdditionalTriggerEffectsHandler triggerFunc)
     {
-        string villageLocation = RandomMap.GetTriggerLocationString(RandomMap.XFractionToMeters(xLoc), RandomMap.ZFractionToMeters(zLoc));
+        string villageLocation = GetTriggerLocationString(XFractionToMeters(xLoc), ZFractionToMeters(zLoc));
         // && binds tighter than ||. teams is only read when coop is true, so coop with a null
         // teams list throws here.
         bool singleConquerer = conquerers.Count == 1 || coop && teams.Count == 1;
@@ -617,17 +617,17 @@ public partial class RMScript : RandomMap
                 // The two triggers hand off to each other: False waits for the player to leave and
                 // sets the var to 0, True waits for the player to arrive and sets it to 1. Only
                 // False starts active.
-                int occupyFalseTrigger = RandomMap.CreateTrigger(occupyVar + " False");
-                int occupyTrueTrigger = RandomMap.CreateTrigger(occupyVar + " True");
+                int occupyFalseTrigger = CreateTrigger(occupyVar + " False");
+                int occupyTrueTrigger = CreateTrigger(occupyVar + " True");
 
-                RandomMap.SwitchToTrigger(occupyFalseTrigger);
-                RandomMap.SetTriggerActive(true);
+                SwitchToTrigger(occupyFalseTrigger);
+                SetTriggerActive(true);
                 TriggerCondition_UnitsInArea(centerUnit, conquerer, "Unit", data.VillageSize * 1.25f, "==", 0);
                 TriggerEffect_QuestVarSet(occupyVar, 0);
                 TriggerEffect_FireEvent(occupyTrueTrigger);
 
-                RandomMap.SwitchToTrigger(occupyTrueTrigger);
-                RandomMap.SetTriggerActive(false);
+                SwitchToTrigger(occupyTrueTrigger);
+                SetTriggerActive(false);
                 TriggerCondition_UnitsInArea(centerUnit, conquerer, "Unit", data.VillageSize * 1.25f, ">=", 1);
                 TriggerEffect_QuestVarSet(occupyVar, 1);
                 TriggerEffect_FireEvent(occupyFalseTrigger);
@@ -638,8 +638,8 @@ public partial class RMScript : RandomMap
         foreach (int conquerer in conquerers)
         {
             string conquerTriggerName = villageName + " Player " + conquerer.ToString() + " Conquer";
-            RandomMap.SwitchToTrigger(RandomMap.CreateTrigger(conquerTriggerName));
-            RandomMap.SetTriggerPriority(3);
+            SwitchToTrigger(CreateTrigger(conquerTriggerName));
+            SetTriggerPriority(3);
             // Conquest needs the garrison army dead and no unitPlayerID units within 1.25 ×
             // VillageSize of the center. For size 15 that radius is 18.75.
             TriggerCondition_ArmyIsDead(unitPlayerID, unitArmy);
@@ -700,11 +700,11 @@ public partial class RMScript : RandomMap
 
             // When an AI player conquers a village flagged to reveal, each human in conquerers gets
             // a revealer at the village.
-            if (!RandomMap.IsPlayerHuman(conquerer) && data.RevealWhenCaptured)
+            if (!IsPlayerHuman(conquerer) && data.RevealWhenCaptured)
             {
                 foreach (int otherPlayer in conquerers)
                 {
-                    if (RandomMap.IsPlayerHuman(otherPlayer))
+                    if (IsPlayerHuman(otherPlayer))
                     {
                         TriggerEffect_UnitCreate(otherPlayer, "SpyglassRevealer", villageLocation);
                     }
@@ -720,7 +720,7 @@ public partial class RMScript : RandomMap
         }
     }
 
-    public void UtilsCV_CreateLoopingVillageTriggersFromArmyNames(string villageName, List<int> conquerers, int unitPlayerID, int villagePlayerID, int unitArmy, int villageUnitID, float xLoc, float zLoc, RMScript.UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams, RMScript.AdditionalTriggerEffectsHandler triggerFunc, bool ignoreBuildingsForOccupation)
+    public void UtilsCV_CreateLoopingVillageTriggersFromArmyNames(string villageName, List<int> conquerers, int unitPlayerID, int villagePlayerID, int unitArmy, int villageUnitID, float xLoc, float zLoc, UtilsCV_VillageDataSet data, bool coop, List<List<int>> teams, AdditionalTriggerEffectsHandler triggerFunc, bool ignoreBuildingsForOccupation)
     {
         // Occupation is checked against "Unit" unless the full overload is called.
         UtilsCV_CreateLoopingVillageTriggersFromArmyNames(villageName, conquerers, unitPlayerID, villagePlayerID, unitArmy, villageUnitID, xLoc, zLoc, data, coop, teams, triggerFunc, ignoreBuildingsForOccupation, "Unit");

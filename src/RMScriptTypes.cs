@@ -282,14 +282,14 @@ public partial class RMScript : RandomMap
         public UtilsCV_ObjectLocationPair()
         {
             ObjectName = String.Empty;
-            LocationOffset = new RMScript.Vector<float>();
+            LocationOffset = new Vector<float>();
             ObjectCount = 1;
             ClusterDistance = 0;
         }
         public UtilsCV_ObjectLocationPair(string name, float x, float z)
         {
             ObjectName = name;
-            LocationOffset = new RMScript.Vector<float>() { X = x, Z = z };
+            LocationOffset = new Vector<float>() { X = x, Z = z };
             ObjectCount = 1;
             ClusterDistance = 0;
         }
@@ -300,7 +300,7 @@ public partial class RMScript : RandomMap
         public UtilsCV_ObjectLocationPair(string name, float x, float z, int count, float dist)
         {
             ObjectName = name;
-            LocationOffset = new RMScript.Vector<float>() { X = x, Z = z };
+            LocationOffset = new Vector<float>() { X = x, Z = z };
             ObjectCount = count;
             ClusterDistance = dist;
         }
@@ -564,109 +564,109 @@ public partial class RMScript : RandomMap
             if (NoCaseCompare(regionName, "Greek Inland"))
             {
                 MainArea.SetTerrainType("Greek\\forestfloor21_df");
-                AddEdgeDecoration("TreeGreekOak", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeGreekOak", RandInt(1, 2));
 
                 // Only the Greek regions get an inside decoration: either bushes or rocks, never
                 // both.
-                if (RandomMap.RandInt(0, 1) == 0)
+                if (RandInt(0, 1) == 0)
                 {
-                    AddInsideDecoration("Env_GreekBush", RandomMap.RandInt(1, 3));
+                    AddInsideDecoration("Env_GreekBush", RandInt(1, 3));
                 }
                 else
                 {
-                    AddInsideDecoration("Env_GreekRocks", RandomMap.RandInt(1, 3));
+                    AddInsideDecoration("Env_GreekRocks", RandInt(1, 3));
                 }
             }
             else if (NoCaseCompare(regionName, "Celtic Alps"))
             {
                 MainArea.SetTerrainType("Celt\\forestfloor41_df");
-                AddEdgeDecoration("TreeCeltAlpPine", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeCeltAlpPine", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Celtic Valley"))
             {
                 MainArea.SetTerrainType("Celt\\forestfloor44_df");
-                AddEdgeDecoration("TreeCeltMaple", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeCeltMaple", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Celtic Shore"))
             {
                 MainArea.SetTerrainType("Celt\\forestfloor47_df");
-                AddEdgeDecoration("TreeCeltBeech", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeCeltBeech", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Egyptian Sand"))
             {
                 MainArea.SetTerrainType("Egyptian\\forestfloor01_df");
-                AddEdgeDecoration("TreeEgyptianPalm", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeEgyptianPalm", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Egyptian Marsh"))
             {
                 // Egyptian Marsh uses the same ground and tree as Egyptian Sand.
                 MainArea.SetTerrainType("Egyptian\\forestfloor01_df");
-                AddEdgeDecoration("TreeEgyptianPalm", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeEgyptianPalm", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Egyptian Rock"))
             {
                 MainArea.SetTerrainType("Egyptian\\forestfloor01_df");
-                AddEdgeDecoration("TreeEgyptianSycamore", RandomMap.RandInt(1, 2));  
+                AddEdgeDecoration("TreeEgyptianSycamore", RandInt(1, 2));  
             }
             else if (NoCaseCompare(regionName, "Persian Rock"))
             {
                 // Persian Rock keeps its own ground but reuses the Egyptian sycamore tree.
                 MainArea.SetTerrainType("Persian\\PersianRock_ForestFloor_df");
-                AddEdgeDecoration("TreeEgyptianSycamore", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeEgyptianSycamore", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Minoan Crete"))
             {
                 MainArea.SetTerrainType("Minoan\\forestfloor51_df");
-                AddEdgeDecoration("TreeMinoanOlive", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeMinoanOlive", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Persian Valley"))
             {
                 MainArea.SetTerrainType("Persian\\PersianValley_ForestFloor_df");
-                AddEdgeDecoration("TreePersianSycamore", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreePersianSycamore", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Celtic Autumn"))
             {
                 MainArea.SetTerrainType("Celeste\\AutumnForestFloor44_df");
-                AddEdgeDecoration("TreeAutumnMaple", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeAutumnMaple", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Northern Tundra"))
             {
                 MainArea.SetTerrainType("Celt\\TundraForestFloor51_df");
-                AddEdgeDecoration("TreeTundraWillow", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeTundraWillow", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Roman Inland"))
             {
                 MainArea.SetTerrainType("Roman\\RomanForestFloor21_df");
-                AddEdgeDecoration("TreeRomanPine", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeRomanPine", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Roman Country"))
             {
                 MainArea.SetTerrainType("Roman\\RomanCountryForestFloor01_df");
-                AddEdgeDecoration("TreeRomanSycamore", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeRomanSycamore", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Indian Marsh"))
             {
                 MainArea.SetTerrainType("Indian\\ForestFloor01_df");
-                AddEdgeDecoration("TreeIndianPalm", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeIndianPalm", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Indian Rocky"))
             {
                 MainArea.SetTerrainType("Indian\\ForestFloor02_df");
-                AddEdgeDecoration("TreeIndianTeak", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeIndianTeak", RandInt(1, 2));
             }
             else
             {
                 // Greek Coast is the default
                 MainArea.SetTerrainType("Greek\\forestfloor11_df");
-                AddEdgeDecoration("TreeGreekPine", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeGreekPine", RandInt(1, 2));
 
-                if (RandomMap.RandInt(0, 1) == 0)
+                if (RandInt(0, 1) == 0)
                 {
-                    AddInsideDecoration("Env_GreekBush", RandomMap.RandInt(1, 3));
+                    AddInsideDecoration("Env_GreekBush", RandInt(1, 3));
                 }
                 else
                 {
-                    AddInsideDecoration("Env_GreekRocks", RandomMap.RandInt(1, 3));
+                    AddInsideDecoration("Env_GreekRocks", RandInt(1, 3));
                 }
             }
         }
@@ -688,105 +688,105 @@ public partial class RMScript : RandomMap
             if (NoCaseCompare(regionName, "Greek Inland"))
             {
                 MainArea.SetTerrainType("Greek\\forestfloor21_df");
-                AddEdgeDecoration("TreeGreekOak", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeGreekOak", RandInt(1, 2));
 
-                if (RandomMap.RandInt(0, 1) == 0)
+                if (RandInt(0, 1) == 0)
                 {
-                    AddInsideDecoration("Env_GreekBush", RandomMap.RandInt(1, 3));
+                    AddInsideDecoration("Env_GreekBush", RandInt(1, 3));
                 }
                 else
                 {
-                    AddInsideDecoration("Env_GreekRocks", RandomMap.RandInt(1, 3));
+                    AddInsideDecoration("Env_GreekRocks", RandInt(1, 3));
                 }
             }
             else if (NoCaseCompare(regionName, "Celtic Alps"))
             {
                 MainArea.SetTerrainType("Celt\\forestfloor41_df");
-                AddEdgeDecoration("TreeCeltAlpPine", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeCeltAlpPine", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Celtic Valley"))
             {
                 MainArea.SetTerrainType("Celt\\forestfloor44_df");
-                AddEdgeDecoration("TreeCeltMaple", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeCeltMaple", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Celtic Shore"))
             {
                 MainArea.SetTerrainType("Celt\\forestfloor47_df");
-                AddEdgeDecoration("TreeCeltBeech", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeCeltBeech", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Egyptian Sand"))
             {
                 MainArea.SetTerrainType("Egyptian\\forestfloor01_df");
-                AddEdgeDecoration("TreeEgyptianPalm", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeEgyptianPalm", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Egyptian Marsh"))
             {
                 MainArea.SetTerrainType("Egyptian\\forestfloor01_df");
-                AddEdgeDecoration("TreeEgyptianPalm", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeEgyptianPalm", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Egyptian Rock"))
             {
                 MainArea.SetTerrainType("Egyptian\\forestfloor01_df");
-                AddEdgeDecoration("TreeEgyptianSycamore", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeEgyptianSycamore", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Persian Rock"))
             {
                 MainArea.SetTerrainType("Persian\\PersianRock_ForestFloor_df");
-                AddEdgeDecoration("TreeEgyptianSycamore", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeEgyptianSycamore", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Minoan Crete"))
             {
                 MainArea.SetTerrainType("Minoan\\forestfloor51_df");
-                AddEdgeDecoration("TreeMinoanOlive", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeMinoanOlive", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Persian Valley"))
             {
                 MainArea.SetTerrainType("Persian\\PersianValley_ForestFloor_df");
-                AddEdgeDecoration("TreePersianSycamore", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreePersianSycamore", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Celtic Autumn"))
             {
                 MainArea.SetTerrainType("Celeste\\AutumnForestFloor44_df");
-                AddEdgeDecoration("TreeAutumnMaple", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeAutumnMaple", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Northern Tundra"))
             {
                 MainArea.SetTerrainType("Celt\\TundraForestFloor51_df");
-                AddEdgeDecoration("TreeTundraWillow", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeTundraWillow", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Roman Inland"))
             {
                 MainArea.SetTerrainType("Roman\\RomanForestFloor21_df");
-                AddEdgeDecoration("TreeRomanPine", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeRomanPine", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Roman Country"))
             {
                 MainArea.SetTerrainType("Roman\\RomanCountryForestFloor01_df");
-                AddEdgeDecoration("TreeRomanSycamore", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeRomanSycamore", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Indian Marsh"))
             {
                 MainArea.SetTerrainType("Indian\\ForestFloor01_df");
-                AddEdgeDecoration("TreeIndianPalm", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeIndianPalm", RandInt(1, 2));
             }
             else if (NoCaseCompare(regionName, "Indian Rocky"))
             {
                 MainArea.SetTerrainType("Indian\\ForestFloor02_df");
-                AddEdgeDecoration("TreeIndianTeak", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeIndianTeak", RandInt(1, 2));
             }
             else
             {
                 // Greek Coast is the default
                 MainArea.SetTerrainType("Greek\\forestfloor11_df");
-                AddEdgeDecoration("TreeGreekPine", RandomMap.RandInt(1, 2));
+                AddEdgeDecoration("TreeGreekPine", RandInt(1, 2));
 
-                if (RandomMap.RandInt(0, 1) == 0)
+                if (RandInt(0, 1) == 0)
                 {
-                    AddInsideDecoration("Env_GreekBush", RandomMap.RandInt(1, 3));
+                    AddInsideDecoration("Env_GreekBush", RandInt(1, 3));
                 }
                 else
                 {
-                    AddInsideDecoration("Env_GreekRocks", RandomMap.RandInt(1, 3));
+                    AddInsideDecoration("Env_GreekRocks", RandInt(1, 3));
                 }
             }
         }
