@@ -385,7 +385,7 @@ public partial class RMScript : RandomMap
         string houseUnit = UtilsCH_GetHouse(unitPlayerID);
         string towerUnit = UtilsCH_GetWatchtower(unitPlayerID);
         // VillageSize is in meters, while xLoc, zLoc and the offsets below are map fractions.
-        float sizeFraction = XMetersToFraction((float)data.VillageSize);
+        float sizeFraction = XMetersToFraction(data.VillageSize);
         // Class, army and trigger names derive from this id. It advances only at the end, so they
         // stay unique per village.
         string villageName = "Village " + m_CurrentVillageID;
@@ -421,7 +421,7 @@ public partial class RMScript : RandomMap
             ObjectDef factories = new ObjectDef(villageName + " Factories");
             factories.AddItem(data.FactoryName, 1, 0f);
             // Factories and houses share a ring from 0.9 × size to size: 13.5–15 m for size 15.
-            factories.SetMaxDistance((float)data.VillageSize);
+            factories.SetMaxDistance(data.VillageSize);
             factories.SetMinDistance(data.VillageSize * 0.9f);
             factories.AddConstraint(avoidTowers);
             factories.AddToClass(factoryClass);
@@ -433,7 +433,7 @@ public partial class RMScript : RandomMap
         {
             ObjectDef houses = new ObjectDef(villageName + " Houses");
             houses.AddItem(houseUnit, 1, 0f);
-            houses.SetMaxDistance((float)data.VillageSize);
+            houses.SetMaxDistance(data.VillageSize);
             houses.SetMinDistance(data.VillageSize * 0.9f);
             houses.AddConstraint(avoidFactories);
             houses.AddConstraint(avoidTowers);
@@ -449,7 +449,7 @@ public partial class RMScript : RandomMap
             // Storehouses go just outside that ring, from size to 1.1 × size: 15–16.5 m for size
             // 15.
             storehouse.SetMaxDistance(data.VillageSize * 1.1f);
-            storehouse.SetMinDistance((float)data.VillageSize);
+            storehouse.SetMinDistance(data.VillageSize);
             storehouse.AddConstraint(avoidFactories);
             storehouse.AddConstraint(avoidTowers);
             storehouse.AddConstraint(avoidHouses);
