@@ -92,7 +92,7 @@ public partial class RMScript : RandomMap
         {
             TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
         }
-        TriggerCondition_PlayerPopulation(playerID, "<", 180);
+        TriggerCondition_PlayerPopulation(playerID, "<", m_MaxPopAllowed);
         // Setting ATTACK_COMPLETE to anything but 0 halts every camp built here. Population at 180
         // or more also pauses spawning.
         TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
@@ -213,7 +213,7 @@ public partial class RMScript : RandomMap
         {
             TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
         }
-        TriggerCondition_PlayerPopulation(playerID, "<", 180);
+        TriggerCondition_PlayerPopulation(playerID, "<", m_MaxPopAllowed);
         TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
         TriggerEffect_ArmyDeploy(playerID, deployArmy, strDeployUnit, factoryLocation, 1, deployFlag);
         if (moveTrigger > -1)

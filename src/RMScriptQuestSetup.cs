@@ -84,9 +84,9 @@ public partial class RMScript : RandomMap
     }
 
     //AI Village Defenders
-    TriggerEffect_SetTechStatus(kAIDefenderArmy, 1319, 2);
+    TriggerEffect_SetTechStatus(kAIDefenderArmy, 1319, m_TechStatusActive);
 
-    TriggerEffect_SetTechStatus(kAIArmy, 593, 2);
+    TriggerEffect_SetTechStatus(kAIArmy, 593, m_TechStatusActive);
 
     TechLevelSet tls = new TechLevelSet();
     tls.PlayerAge = 4;
@@ -480,13 +480,13 @@ public partial class RMScript : RandomMap
     List<Vector<int>> marketBuildings4 = new List<Vector<int>>() { new Vector<int>() { X = 165, Z = 64 }, new Vector<int>() { X = 277, Z = 17 }, new Vector<int>() { X = 205, Z = 54 } };
     List<List<Vector<int>>> marketList = new List<List<Vector<int>>>() { marketBuildings1, marketBuildings2, marketBuildings3, marketBuildings4};
 
-    List<int> attackables = new List<int>() { 1, 2, 6, 7 };
-    List<List<int>> marketAttackerCivs = new List<List<int>>() { new List<int>() { 1 }, new List<int>() { 2, 6, 7 } };
+    List<int> attackables = new List<int>() { kHumanArmy, kAIArmy, kAIWonderAttackArmy, kAIPatrolArmy };
+    List<List<int>> marketAttackerCivs = new List<List<int>>() { new List<int>() { kHumanArmy }, new List<int>() { kAIArmy, kAIWonderAttackArmy, kAIPatrolArmy } };
     if (humanIsPlayer)
     {
-      attackables.Add(5);
+      attackables.Add(kHumanPlayer);
       // When present, the co-op player attacks alongside player 1 in the first attacker group.
-      marketAttackerCivs[0].Add(5);
+      marketAttackerCivs[0].Add(kHumanPlayer);
     }
     // One index comes from {0,1} and one from {2,3}. This means exactly two of the four markets
     // get defenders, one from each half of the list.
