@@ -27,13 +27,13 @@ public partial class RMScript : RandomMap {
 		AddObjectReplacement("Gr_Cap_StoreHouse", HumanAlliance + "Bldg_WonderFoundation");
 		
 		//Enemies
-		string persianCivPrefix = Core_GetCivPrefix(GetPlayerCiv(2));
+		string enemyCivPrefix = Core_GetCivPrefix(GetPlayerCiv(2));
 		// Player 2 supplies the enemy civ, so these placeholder buildings take player 2's civ
 		// prefix.
-		AddObjectReplacement("Pe_Bldg_LookoutTower", persianCivPrefix + "Bldg_LookoutTower");
-		AddObjectReplacement("Pe_Bldg_House", persianCivPrefix + "Bldg_House");
-		AddObjectReplacement("Pe_Bldg_StoreHouse", persianCivPrefix + "Bldg_StoreHouse");
-		AddObjectReplacement("Pe_Bldg_GuardTower", persianCivPrefix + "Bldg_GuardTower");
+		AddObjectReplacement("Pe_Bldg_LookoutTower", enemyCivPrefix + "Bldg_LookoutTower");
+		AddObjectReplacement("Pe_Bldg_House", enemyCivPrefix + "Bldg_House");
+		AddObjectReplacement("Pe_Bldg_StoreHouse", enemyCivPrefix + "Bldg_StoreHouse");
+		AddObjectReplacement("Pe_Bldg_GuardTower", enemyCivPrefix + "Bldg_GuardTower");
 		
 		// When player 2 matches civ 0, its walls use the plain wall names instead of prefixed
 		// ones.
@@ -45,9 +45,9 @@ public partial class RMScript : RandomMap {
 		}
 		else
 		{
-			AddObjectReplacement("Pe_WallStraight2", persianCivPrefix + "WallStraight2");
-			AddObjectReplacement("Pe_WallStraight5", persianCivPrefix + "WallStraight5");
-			AddObjectReplacement("Pe_WallConnector", persianCivPrefix + "WallConnector");
+			AddObjectReplacement("Pe_WallStraight2", enemyCivPrefix + "WallStraight2");
+			AddObjectReplacement("Pe_WallStraight5", enemyCivPrefix + "WallStraight5");
+			AddObjectReplacement("Pe_WallConnector", enemyCivPrefix + "WallConnector");
 		}
 		
 		// The default alliance is 2, so without the variable the result is "A02_". In that case
@@ -157,14 +157,14 @@ public partial class RMScript : RandomMap {
         bool simplifiedNeutralTrigger = conquerers.Count == 1 || (coop && teams.Count == 1);
 
 		// Create village center
-		ObjectDef vilCentral = new ObjectDef(villageName + " center");
+		ObjectDef centerDef = new ObjectDef(villageName + " center");
 		// The AIStart marker only anchors the village; every area check below is measured from
 		// this placed unit.
-		vilCentral.AddItem("AIStart", 1);
-		vilCentral.PlaceAtLoc(0, xLoc, zLoc, 1);
+		centerDef.AddItem("AIStart", 1);
+		centerDef.PlaceAtLoc(0, xLoc, zLoc, 1);
 		// This is the unit ID of the first placed item, and every radius check in the triggers is
 		// centered on it.
-		int center = vilCentral.GetUnitPlaced(0);
+		int centerUnit = centerDef.GetUnitPlaced(0);
 
 
         // The per-player occupancy flags only matter when more than one side could hold the area
@@ -176,36 +176,36 @@ public partial class RMScript : RandomMap {
             {
 				// This quest variable name is read back by the conquer trigger, so the two strings
 				// must stay identical.
-				string placeholder = villageName + " Player " + conquerer + " Occupy";
+				string occupyVar = villageName + " Player " + conquerer + " Occupy";
 
 
 
-                int NTF = CreateTrigger(placeholder + " False");
-                int NTT = CreateTrigger(placeholder + " True"); // the reason that this is necessary is because we need another layer of indirection
+                int occupyFalseTrigger = CreateTrigger(occupyVar + " False");
+                int occupyTrueTrigger = CreateTrigger(occupyVar + " True"); // the reason that this is necessary is because we need another layer of indirection
                 // in order to detect if they own it, and keep the neutral trigger from being set if it is already
                 // set, otherwise we might get into an endless cycle of true-false-true-false-true
                 // since the conditions for these are only dependent on having zero units or more than 1 unit within the
                 // specified area
-                SwitchToTrigger(NTF);
+                SwitchToTrigger(occupyFalseTrigger);
                 // The "False" trigger starts active and waits for the area to be empty of this
                 // player. The "True" trigger starts inactive until it is fired.
                 SetTriggerActive(true);
                 SetTriggerPriority(4);
                 // The check radius is 1.25 times the village size; a size of 20 checks 25 around
                 // the center.
-                TriggerCondition_UnitsInArea(center, conquerer, "Unit", data.VillageSize * 1.25f, "==", 0);
+                TriggerCondition_UnitsInArea(centerUnit, conquerer, "Unit", data.VillageSize * 1.25f, "==", 0);
                 // With buildings counted, the area is empty only when both units and buildings are
                 // absent.
                 if (ignoreBuildingsForOccupation == false) {
-					TriggerCondition_UnitsInArea(center, conquerer, "Building", data.VillageSize * 1.25f, "==", 0);
+					TriggerCondition_UnitsInArea(centerUnit, conquerer, "Building", data.VillageSize * 1.25f, "==", 0);
                 }
-                TriggerEffect_QuestVarSet(placeholder, 0);
-                TriggerEffect_FireEvent(NTT);
+                TriggerEffect_QuestVarSet(occupyVar, 0);
+                TriggerEffect_FireEvent(occupyTrueTrigger);
 
 
 
 
-                SwitchToTrigger(NTT);
+                SwitchToTrigger(occupyTrueTrigger);
                 SetTriggerActive(false);
                 // OR means any single unit or building of this player is enough to mark the area
                 // occupied.
@@ -214,12 +214,12 @@ public partial class RMScript : RandomMap {
                 // Under OR, the default Always condition would make this fire at once, so it is
                 // removed.
                 RemoveTriggerCondition("Always");
-                TriggerCondition_UnitsInArea(center, conquerer, "Unit", data.VillageSize * 1.25f, ">=", 1);
+                TriggerCondition_UnitsInArea(centerUnit, conquerer, "Unit", data.VillageSize * 1.25f, ">=", 1);
                 if (ignoreBuildingsForOccupation == false) {
-					TriggerCondition_UnitsInArea(center, conquerer, "Building", data.VillageSize * 1.25f, ">=", 1);
+					TriggerCondition_UnitsInArea(centerUnit, conquerer, "Building", data.VillageSize * 1.25f, ">=", 1);
                 }
-                TriggerEffect_QuestVarSet(placeholder, 1);
-                TriggerEffect_FireEvent(NTF);
+                TriggerEffect_QuestVarSet(occupyVar, 1);
+                TriggerEffect_FireEvent(occupyFalseTrigger);
             }
         }
 
@@ -227,13 +227,13 @@ public partial class RMScript : RandomMap {
         foreach (int conquerer in conquerers)
         {
 			// This name is also read by the conquer trigger and must match it exactly.
-			string placeholder = villageName + " Player " + conquerer + " Coverted";
+			string convertedVar = villageName + " Player " + conquerer + " Coverted";
 
 
 
-            int CTF = CreateTrigger(placeholder + " False");
-            int CTT = CreateTrigger(placeholder + " True");
-            SwitchToTrigger(CTF);
+            int convertedFalseTrigger = CreateTrigger(convertedVar + " False");
+            int convertedTrueTrigger = CreateTrigger(convertedVar + " True");
+            SwitchToTrigger(convertedFalseTrigger);
             SetTriggerActive(true);
             // Inverted, this fires when the player does not own the village unit. It clears the
             // flag and arms the "True" trigger.
@@ -242,16 +242,16 @@ public partial class RMScript : RandomMap {
             // The default Always condition is removed because, inverted, it would never be true.
             RemoveTriggerCondition("Always");
             TriggerCondition_UnitsOwned(conquerer, villageUnitID);
-            TriggerEffect_QuestVarSet(placeholder, 0);
-            TriggerEffect_FireEvent(CTT);
+            TriggerEffect_QuestVarSet(convertedVar, 0);
+            TriggerEffect_FireEvent(convertedTrueTrigger);
 
             // enable a condition again when the village is lost
-            SwitchToTrigger(CTT);
+            SwitchToTrigger(convertedTrueTrigger);
             SetTriggerActive(false);
             SetTriggerPriority(4);
             TriggerCondition_UnitsOwned(conquerer, villageUnitID);
-            TriggerEffect_QuestVarSet(placeholder, 1);
-            TriggerEffect_FireEvent(CTF);
+            TriggerEffect_QuestVarSet(convertedVar, 1);
+            TriggerEffect_FireEvent(convertedFalseTrigger);
         }
 
         // Set up conquer triggers
@@ -260,19 +260,19 @@ public partial class RMScript : RandomMap {
             // this trigger is a looping trigger
             // it converts the village to the conquerer once the defenders are gone,
             // if it is not already owned by them
-            List<int> authConquerer = null;
+            List<int> conquererTeam = null;
             // In coop, the village goes to the first member of the conquerer's team. Every
             // teammate then shares one converted flag.
             if (coop)
             {
-                authConquerer = teams.Find(t => t.Contains(conquerer));
+                conquererTeam = teams.Find(t => t.Contains(conquerer));
             }
 
 
-			string nameValue = villageName + " Player " + conquerer + " Conquer";
+			string conquerTriggerName = villageName + " Player " + conquerer + " Conquer";
 
-            int T = CreateTrigger(nameValue);
-			SwitchToTrigger(T);
+            int conquerTrigger = CreateTrigger(conquerTriggerName);
+			SwitchToTrigger(conquerTrigger);
 			// The trigger loops so the village can change hands again after being lost.
 			SetTriggerLoop(true);
 			SetTriggerPriority(4);
@@ -286,19 +286,19 @@ public partial class RMScript : RandomMap {
 			// any unit.
 			if (!String.IsNullOrEmpty(specificCaptureUnit) && IsPlayerHuman(conquerer))
 			{
-				TriggerCondition_UnitsInArea(center, conquerer, specificCaptureUnit, data.VillageSize * 1.25f, ">=", 1);
+				TriggerCondition_UnitsInArea(centerUnit, conquerer, specificCaptureUnit, data.VillageSize * 1.25f, ">=", 1);
 			}
 
 			
             // All defenders of the unit player must be gone from the area.
-            TriggerCondition_UnitsInArea(center, unitPlayerID, "Unit", data.VillageSize * 1.25f, "==", 0);
+            TriggerCondition_UnitsInArea(centerUnit, unitPlayerID, "Unit", data.VillageSize * 1.25f, "==", 0);
             // this trigger checks if they already own it before attempting to convert it
 
             if (coop)
             {
                 // The team leader's flag is checked, so the village is never reconverted to a team
                 // that already holds it.
-                TriggerCondition_QuestVarCheck(villageName + " Player " + authConquerer[0] + " Coverted", "==", 0);
+                TriggerCondition_QuestVarCheck(villageName + " Player " + conquererTeam[0] + " Coverted", "==", 0);
             }
             else
             {
@@ -311,13 +311,13 @@ public partial class RMScript : RandomMap {
                 // present. Contested villages stay unconverted.
                 TriggerCondition_QuestVarCheck(villageName + " Player " + conquerer + " Occupy", "==", 1);
 
-                foreach (int conquerer2 in conquerers)
+                foreach (int otherConquerer in conquerers)
                 {
-                    if (conquerer2 != conquerer)
+                    if (otherConquerer != conquerer)
                     {
-                        if (!coop || !authConquerer.Contains(conquerer2))
+                        if (!coop || !conquererTeam.Contains(otherConquerer))
                         {
-                            TriggerCondition_QuestVarCheck(villageName + " Player " + conquerer2 + " Occupy", "==", 0);
+                            TriggerCondition_QuestVarCheck(villageName + " Player " + otherConquerer + " Occupy", "==", 0);
                         }
                     }
                 }
@@ -325,10 +325,10 @@ public partial class RMScript : RandomMap {
 
 			if (coop)
 			{
-                TriggerEffect_Convert(villageUnitID, authConquerer[0]);
+                TriggerEffect_Convert(villageUnitID, conquererTeam[0]);
                 // The converted flag is set immediately, so the looping trigger will not fire
                 // again until the "False" trigger clears it.
-                TriggerEffect_QuestVarSet(villageName + " Player " + authConquerer[0] + " Coverted", 1);
+                TriggerEffect_QuestVarSet(villageName + " Player " + conquererTeam[0] + " Coverted", 1);
             }
             else
             {
@@ -340,11 +340,11 @@ public partial class RMScript : RandomMap {
             // at the village location.
             if (!IsPlayerHuman(conquerer) && data.RevealWhenCaptured)
             {
-                foreach (int conquerer2 in conquerers)
+                foreach (int otherConquerer in conquerers)
                 {
-                    if (IsPlayerHuman(conquerer2))
+                    if (IsPlayerHuman(otherConquerer))
                     {
-                        TriggerEffect_UnitCreate(conquerer2, "SpyglassRevealer", revealLoc);
+                        TriggerEffect_UnitCreate(otherConquerer, "SpyglassRevealer", revealLoc);
                     }
                 }
             }
@@ -353,7 +353,7 @@ public partial class RMScript : RandomMap {
             // conquer trigger.
             if (triggerFunc != null)
             {
-                triggerFunc.Invoke(nameValue, conquerer, coop, teams);
+                triggerFunc.Invoke(conquerTriggerName, conquerer, coop, teams);
             }
 		}
     }
@@ -364,13 +364,13 @@ public partial class RMScript : RandomMap {
 
         // The delegate chooses which defenders and buildings make up the village.
         unitsFunc(unitPlayerID, out unitArmy, out buildingArmy);
-        int unit, building;
+        int unitArmyID, villageArmyID;
 
 
-        UtilsCV_CreateCustomVillage(size, center, unitPlayerID, unitArmy, villagePlayerID, buildingArmy, out unit, out building, buildAreas);
+        UtilsCV_CreateCustomVillage(size, center, unitPlayerID, unitArmy, villagePlayerID, buildingArmy, out unitArmyID, out villageArmyID, buildAreas);
 
         // The trigger helper takes map fractions, so the meter center is converted first.
-        UtilsCV_CreateVillageTriggersFromArmyNames(villageName, conquerers, unitPlayerID, villagePlayerID, unit, building, XMetersToFraction(center.X), ZMetersToFraction(center.Z), data, coop, teams, triggerFunc);
+        UtilsCV_CreateVillageTriggersFromArmyNames(villageName, conquerers, unitPlayerID, villagePlayerID, unitArmyID, villageArmyID, XMetersToFraction(center.X), ZMetersToFraction(center.Z), data, coop, teams, triggerFunc);
     }
 
 	public void UtilsCV_CustomInfantryRangedVillage(int playerID, out List<UtilsCV_ObjectLocationPair> unitArmy, out List<UtilsCV_ObjectLocationPair> buildingArmy)
