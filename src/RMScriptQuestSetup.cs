@@ -376,16 +376,16 @@ public partial class RMScript : RandomMap
       // entries.
       for (int i = 3; i < boarList2.Count; i++)
       {
-        List<Vector<int>> _tempList = new List<Vector<int>>();
+        List<Vector<int>> shiftedRoute = new List<Vector<int>>();
         // Rotating a route by half its length gives the extra co-op patrol a different start along
         // the same loop. With 11 points the shift is 5, so the copy starts at point 5 and wraps to
         // point 4.
-        int _shifting = boarList2[i].Count / 2;
+        int shift = boarList2[i].Count / 2;
         for (int j = 0; j < boarList2[i].Count; j++)
         {
-          _tempList.Add(boarList2[i][(_shifting + j) % boarList2[i].Count]);
+          shiftedRoute.Add(boarList2[i][(shift + j) % boarList2[i].Count]);
         }
-        newBoarList.Add(_tempList);
+        newBoarList.Add(shiftedRoute);
       }
       boarList2.AddRange(newBoarList);
     }
@@ -398,7 +398,7 @@ public partial class RMScript : RandomMap
     int armiesPerBoarPatrol = 1;
     int maxPerBoarPatrol = 1;
     int majorBoarPatrols = 4;
-    int tempArmy = -1;
+    int patrolArmy = -1;
     string cStartLoc = "";
 
     CreateTrigger("PATROL");
@@ -410,12 +410,12 @@ public partial class RMScript : RandomMap
     for (int i = 0; i < boarList2.Count; i++)
     {
       // Each route gets its own army, whose ID is handed to the AI in createPatrolWithArmy.
-      tempArmy = CreateArmy(kAIPatrolArmy, "Patrol army "+i);
+      patrolArmy = CreateArmy(kAIPatrolArmy, "Patrol army "+i);
       cStartLoc = GetTriggerLocationString(boarList2[i][0].X, boarList2[i][0].Z);
 
       // Only the last route, the AI start loop, satisfies Count - i <= 1. It deploys
       // majorBoarPatrols (4) units, and every other route deploys 1.
-      TriggerEffect_ArmyDeploy(kAIPatrolArmy, tempArmy, UtilsCH_GetCivUnitBuiltBy_CAV01(kAIArmy, QST_COMBAT_UNITS, QST_VILLAGERS), cStartLoc, ((boarList2.Count - i) <= armiesPerBoarPatrol ? majorBoarPatrols : maxPerBoarPatrol), "true");
+      TriggerEffect_ArmyDeploy(kAIPatrolArmy, patrolArmy, UtilsCH_GetCivUnitBuiltBy_CAV01(kAIArmy, QST_COMBAT_UNITS, QST_VILLAGERS), cStartLoc, ((boarList2.Count - i) <= armiesPerBoarPatrol ? majorBoarPatrols : maxPerBoarPatrol), "true");
       // The point count must be sent before the X/Z pairs, and each X must be followed by its Z.
       // The AI side reads them in that order.
       TriggerEffect_AIFunc(kAIPatrolArmy, "addNewPatrol", boarList2[i].Count);
@@ -424,11 +424,11 @@ public partial class RMScript : RandomMap
         TriggerEffect_AIFunc(kAIPatrolArmy, "addPatrolXCoord", boarList2[i][j].X);
         TriggerEffect_AIFunc(kAIPatrolArmy, "addPatrolZCoord", boarList2[i][j].Z);
       }
-      TriggerEffect_AIFunc(kAIPatrolArmy, "createPatrolWithArmy", tempArmy);
+      TriggerEffect_AIFunc(kAIPatrolArmy, "createPatrolWithArmy", patrolArmy);
     }
 
     Vector<int> boarHuntStart = new Vector<int>() { X = AITCLoc.X + 25, Z = AITCLoc.Z + 25 };
-    string boarHuntStart2 = GetTriggerLocationString(boarHuntStart.X, boarHuntStart.Z);
+    string boarHuntStartLoc = GetTriggerLocationString(boarHuntStart.X, boarHuntStart.Z);
 
     CreateTrigger("Initial Patrol Quest Vars");
     SetTriggerRunImmediately(true);
@@ -441,11 +441,11 @@ public partial class RMScript : RandomMap
 
     // Camp caps step up with patrol size. With 5 village patrols they are 5·1+4=9, 5·2+4=14 and
     // 5·3+4=19. With the co-op player's 7 they are 11, 18 and 25.
-    UtilsCA_MakeCampAtLoc(kAIPatrolArmy, "", UtilsCH_GetCivUnitBuiltBy_CAV01(kAIArmy, QST_COMBAT_UNITS, QST_VILLAGERS), 0f, 20f, boarHuntStart2, cSpawnerClass, XMetersToFraction(boarHuntStart.X), ZMetersToFraction(boarHuntStart.Z), "", randomVillagePatrols*maxPerBoarPatrol + maxExtraShippedPatrols);
+    UtilsCA_MakeCampAtLoc(kAIPatrolArmy, "", UtilsCH_GetCivUnitBuiltBy_CAV01(kAIArmy, QST_COMBAT_UNITS, QST_VILLAGERS), 0f, 20f, boarHuntStartLoc, cSpawnerClass, XMetersToFraction(boarHuntStart.X), ZMetersToFraction(boarHuntStart.Z), "", randomVillagePatrols*maxPerBoarPatrol + maxExtraShippedPatrols);
     // The second and third camps are tied to the IncreasePatrol1 and IncreasePatrol2 vars. Those
     // vars start at 1 and are set to 0 by the increase triggers below.
-    UtilsCA_MakeCampAtLoc(kAIPatrolArmy, "", UtilsCH_GetCivUnitBuiltBy_CAV01(kAIArmy, QST_COMBAT_UNITS, QST_VILLAGERS), 5f, 20f, boarHuntStart2, cSpawnerClass, XMetersToFraction(boarHuntStart.X), ZMetersToFraction(boarHuntStart.Z), "IncreasePatrol1", randomVillagePatrols*(maxPerBoarPatrol+1) + maxExtraShippedPatrols);
-    UtilsCA_MakeCampAtLoc(kAIPatrolArmy, "", UtilsCH_GetCivUnitBuiltBy_CAV01(kAIArmy, QST_COMBAT_UNITS, QST_VILLAGERS), 5f, 20f, boarHuntStart2, cSpawnerClass, XMetersToFraction(boarHuntStart.X), ZMetersToFraction(boarHuntStart.Z), "IncreasePatrol2", randomVillagePatrols*(maxPerBoarPatrol+2) + maxExtraShippedPatrols);
+    UtilsCA_MakeCampAtLoc(kAIPatrolArmy, "", UtilsCH_GetCivUnitBuiltBy_CAV01(kAIArmy, QST_COMBAT_UNITS, QST_VILLAGERS), 5f, 20f, boarHuntStartLoc, cSpawnerClass, XMetersToFraction(boarHuntStart.X), ZMetersToFraction(boarHuntStart.Z), "IncreasePatrol1", randomVillagePatrols*(maxPerBoarPatrol+1) + maxExtraShippedPatrols);
+    UtilsCA_MakeCampAtLoc(kAIPatrolArmy, "", UtilsCH_GetCivUnitBuiltBy_CAV01(kAIArmy, QST_COMBAT_UNITS, QST_VILLAGERS), 5f, 20f, boarHuntStartLoc, cSpawnerClass, XMetersToFraction(boarHuntStart.X), ZMetersToFraction(boarHuntStart.Z), "IncreasePatrol2", randomVillagePatrols*(maxPerBoarPatrol+2) + maxExtraShippedPatrols);
 
 
     CreateTrigger("Patrol Increase 1");
@@ -481,16 +481,16 @@ public partial class RMScript : RandomMap
     List<List<Vector<int>>> marketList = new List<List<Vector<int>>>() { marketBuildings1, marketBuildings2, marketBuildings3, marketBuildings4};
 
     List<int> attackables = new List<int>() { kHumanArmy, kAIArmy, kAIWonderAttackArmy, kAIPatrolArmy };
-    List<List<int>> marketAttackerCivs = new List<List<int>>() { new List<int>() { kHumanArmy }, new List<int>() { kAIArmy, kAIWonderAttackArmy, kAIPatrolArmy } };
+    List<List<int>> marketAttackerTeams = new List<List<int>>() { new List<int>() { kHumanArmy }, new List<int>() { kAIArmy, kAIWonderAttackArmy, kAIPatrolArmy } };
     if (humanIsPlayer)
     {
       attackables.Add(kHumanPlayer);
       // When present, the co-op player attacks alongside player 1 in the first attacker group.
-      marketAttackerCivs[0].Add(kHumanPlayer);
+      marketAttackerTeams[0].Add(kHumanPlayer);
     }
     // One index comes from {0,1} and one from {2,3}. This means exactly two of the four markets
     // get defenders, one from each half of the list.
-    List<int> marketDefenderCivs = new List<int>() { RandInt(0,1), RandInt(2,3) };
+    List<int> defendedMarkets = new List<int>() { RandInt(0,1), RandInt(2,3) };
 
     UtilsCV_VillageDataSet defendVillageData = new UtilsCV_VillageDataSet();
     defendVillageData.VillageSize = 20;
@@ -514,21 +514,21 @@ public partial class RMScript : RandomMap
       string marketName = "Market " + i;
 
       // The market uses the village-defense army both as the owner and as the defender.
-      UtilsCV_CreateLoopingVillageTriggersFromArmyNames(marketName, attackables, kVillageDefenseArmy, kVillageDefenseArmy, marketArmy, marketID, fMarketX, fMarketZ, defendVillageData, true, marketAttackerCivs, null, true);
+      UtilsCV_CreateLoopingVillageTriggersFromArmyNames(marketName, attackables, kVillageDefenseArmy, kVillageDefenseArmy, marketArmy, marketID, fMarketX, fMarketZ, defendVillageData, true, marketAttackerTeams, null, true);
 
       CreateTrigger("Market invuln " + i);
       SetTriggerRunImmediately(true);
       TriggerEffect_UnitMakeInvulnerable(marketID, "true");
 
-      if (marketDefenderCivs.Contains(i))
-      { //only create the defenders if a defender civ was chosen.
-        int tempDefender = CreateArmy(kAIWonderAttackArmy, "Market Defend " + i);
+      if (defendedMarkets.Contains(i))
+      { //only create the defenders if this market was chosen.
+        int defenderArmy = CreateArmy(kAIWonderAttackArmy, "Market Defend " + i);
         CreateTrigger("Market Defender Spawn " + i);
         // The fraction coordinates are converted back to meters so that the defenders spawn at the
         // chosen market.
         string cMarketNearby = GetTriggerLocationString(XFractionToMeters(fMarketX), ZFractionToMeters(fMarketZ));
         // The defender unit type depends on whether the AI's civ matches civ 0.
-        TriggerEffect_ArmyDeploy(kAIWonderAttackArmy, tempDefender, UtilsCH_IsCivMatching(kAIArmy, 0) ? "Npc_Myc_Hoplite" : "Eg_Inf_NomadInf_C", cMarketNearby, 4, "false");
+        TriggerEffect_ArmyDeploy(kAIWonderAttackArmy, defenderArmy, UtilsCH_IsCivMatching(kAIArmy, 0) ? "Npc_Myc_Hoplite" : "Eg_Inf_NomadInf_C", cMarketNearby, 4, "false");
       }
     }
 
