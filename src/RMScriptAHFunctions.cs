@@ -304,7 +304,7 @@ public partial class RMScript : RandomMap
     private int UtilsAH_AddTrigger_ATTACK_COMPLETE(float nDelay, bool bAttackComplete)
     {
         // The index suffix gives every call a distinct trigger name. For example, the first call
-        // makes UtilsAH_ATTACK_COMPLETE_0 and the next makes _1.
+        // makes UtilsAH_ATTACK_COMPLETE_1 and the next makes _2.
         int triggerID = CreateTrigger("UtilsAH_ATTACK_COMPLETE_" + m_CurrentForceCompleteIndex, true);
         int nAttackComplete = 0;
         if (bAttackComplete)
@@ -568,7 +568,7 @@ public partial class RMScript : RandomMap
     public string UtilsAH_ConvertAreaToTriggerString(string strAreaName, float nMinEdgeConstraint)
     // Used to generate a marker in the middle of an area.
     {
-        return UtilsAH_ConvertAreaToTriggerString(strAreaName, nMinEdgeConstraint, "Qst_SpawnPoint2");   // Default marekr
+        return UtilsAH_ConvertAreaToTriggerString(strAreaName, nMinEdgeConstraint, "Qst_SpawnPoint2");   // Default marker
     }
     private string UtilsAH_ConvertAreaToTriggerString(string strAreaName, float nMinEdgeConstraint, string strMarkerType)
     // Used to generate a marker in the middle of an area.
@@ -635,19 +635,19 @@ public partial class RMScript : RandomMap
         // A null or empty grouping name places nothing.
         if (!String.IsNullOrEmpty(strCampGrouping))
         {
-            Grouping nPlayerGrouping = new Grouping(strPrefix + nCampIndex + "_GROUPING_", strCampGrouping);
-            nPlayerGrouping.SetGroupingPlaceOffMapOK(true);
+            Grouping grouping = new Grouping(strPrefix + nCampIndex + "_GROUPING_", strCampGrouping);
+            grouping.SetGroupingPlaceOffMapOK(true);
             // Min and max distance of 0 pin the grouping exactly at the given location. Off-map
             // placement is allowed so that edge locations are not rejected.
-            nPlayerGrouping.SetMinDistance(0);
-            nPlayerGrouping.SetMaxDistance(0);
+            grouping.SetMinDistance(0);
+            grouping.SetMaxDistance(0);
             if (bRotate)
             {
-                nPlayerGrouping.SetRotationType(GroupingRotationType.cAlongAnAxis);
-                nPlayerGrouping.SetRotateUnitOrientations(true);
+                grouping.SetRotationType(GroupingRotationType.cAlongAnAxis);
+                grouping.SetRotateUnitOrientations(true);
             }
             // Placement takes map fractions, so the meter coordinates are converted first.
-            nPlayerGrouping.PlaceAtLoc(
+            grouping.PlaceAtLoc(
                 playerID,
                 XMetersToFraction(LocX),
                 ZMetersToFraction(LocZ),
@@ -661,7 +661,7 @@ public partial class RMScript : RandomMap
         if (!m_MaxTroopCountSet)
         {
             m_MaxTroopCountSet = true;
-            int QuestCompletionTrigger = CreateTrigger("ATTACK_TROOPS_TOTAL", true);
+            CreateTrigger("ATTACK_TROOPS_TOTAL", true);
             // When the deployed total reaches nMaxCount, the attack is marked complete, which
             // blocks every deploy gated on ATTACK_COMPLETE.
             TriggerCondition_QuestVarCheck("ATTACK_TROOPS_TOTAL", ">=", nMaxCount);
